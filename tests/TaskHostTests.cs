@@ -20,6 +20,7 @@ namespace Welririx.Billing.Tests
 			Process host = Process.Start(start);
 			string sPage = host.StandardOutput.ReadToEnd();
 			host.WaitForExit();
+			File.Delete(sConfigFile);
 			Assert.Matches("<div id=\"\\w*gaBlank\">\\s*<span id=\"\\w*lblMessage\">", sPage);
 			Assert.Contains("<p>PostPaymentsRun.ascx</p>", sPage);
 			Assert.Contains("&lt;PostPaymentsRunTaskCondition", sPage);
