@@ -40,7 +40,7 @@ namespace Welririx.Billing
 		/// <summary>
 		/// PostPaymentsRun task config
 		/// </summary>
-		private PostPaymentsRunTaskCondition m_PostPaymentsRunConfig = default(PostPaymentsRunTaskCondition);
+		private PostPaymentsRunTaskCondition m_PostPaymentsRunConfig = null;
 
 		#region AppletControl
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Welririx.Billing
 		private Result GetPostPaymentsRunStateValue(string p_sValueType,out PostPaymentsRunTaskCondition p_objStateValue)
 		{
 			Result result = Result.Success;
-			PostPaymentsRunTaskCondition taskCondition = default(PostPaymentsRunTaskCondition);
+			PostPaymentsRunTaskCondition taskCondition = null;
 			// A missing state value yields an ERROR result and a null condition; callers must
 			// check the result before using the out value.
 			object objStateValue = base.GetStateValue(p_sValueType);
