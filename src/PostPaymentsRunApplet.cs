@@ -90,7 +90,7 @@ namespace Welririx.Billing
 			}
 			else
 			{
-				result += new Result(this,0,ResultSeverity.ERROR,"StateValue NOT FOUND in GetPostPaymentsRunStateValue.");
+				result += new Result(this,AppletResultCodes.NULLComponent,ResultSeverity.ERROR,"StateValue NOT FOUND in GetPostPaymentsRunStateValue.");
 			}
 			p_objStateValue = taskCondition;
 			return result;
